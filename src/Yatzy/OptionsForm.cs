@@ -1,0 +1,486 @@
+namespace Yatzy
+{
+    using System;
+    using System.Collections;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class OptionsForm : Form
+    {
+        private Container components = null;
+        private System.Windows.Forms.Button applyButton;
+        private System.Windows.Forms.Button cancelButton;
+        private System.Windows.Forms.Button defaultButton;
+        private System.Windows.Forms.Button okButton;
+        private System.Windows.Forms.Label Label1;
+        private System.Windows.Forms.Label Label2;
+        private System.Windows.Forms.Label Label3;
+        private System.Windows.Forms.Label Label4;
+        private System.Windows.Forms.Label Label5;
+        private System.Windows.Forms.Label Label6;
+        private System.Windows.Forms.NumericUpDown playersNumericUpDown;
+        private System.Windows.Forms.TabControl optionsTabControl;
+        private System.Windows.Forms.TabPage playersTabPage;
+        private System.Windows.Forms.TextBox player0TextBox;
+        private System.Windows.Forms.TextBox player1TextBox;
+        private System.Windows.Forms.TextBox player2TextBox;
+        private System.Windows.Forms.TextBox player3TextBox;
+        private System.Windows.Forms.TabPage soundsTabPage;
+        private System.Windows.Forms.Panel timedPanel;
+        private System.Windows.Forms.RadioButton soundsOffRadioButton;
+        private System.Windows.Forms.RadioButton soundsOnRadioButton;
+        private ArrayList excludedArrayList = new ArrayList();
+
+        public OptionsForm()
+        {
+            this.InitializeComponent();
+        }
+
+        private void applyButton_Click(object sender, EventArgs e)
+        {
+            switch (this.optionsTabControl.SelectedTab.Name)
+            {
+                case "playersTabPage":
+                    this.ChangePlayers();
+                    break;
+
+                case "soundsTabPage":
+                    this.ChangeSounds();
+                    break;
+            }
+            this.applyButton.Enabled = false;
+        }
+
+        private void ChangePlayers()
+        {
+            MainForm.AppSettings.playerCount = (int) this.playersNumericUpDown.Value;
+            MainForm.PlayerArray[0].name = this.player0TextBox.Text;
+            MainForm.PlayerArray[1].name = this.player1TextBox.Text;
+            MainForm.PlayerArray[2].name = this.player2TextBox.Text;
+            MainForm.PlayerArray[3].name = this.player3TextBox.Text;
+            ((MainForm) base.Owner).StartNewGame();
+        }
+
+        private void ChangeSounds()
+        {
+            ((MainForm) base.Owner).SetSounds(this.soundsOnRadioButton.Checked);
+        }
+
+        private void defaultButton_Click(object sender, EventArgs e)
+        {
+            switch (this.optionsTabControl.SelectedTab.Name)
+            {
+                case "playersTabPage":
+                    this.playersNumericUpDown.Value = 1M;
+                    this.player0TextBox.Text = "Player 1";
+                    this.player1TextBox.Text = "Player 2";
+                    this.player2TextBox.Text = "Player 3";
+                    this.player3TextBox.Text = "Player 4";
+                    this.ChangePlayers();
+                    break;
+
+                case "soundsTabPage":
+                    this.soundsOnRadioButton.Checked = true;
+                    this.ChangeSounds();
+                    break;
+            }
+            this.applyButton.Enabled = false;
+        }
+
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.cancelButton = new System.Windows.Forms.Button();
+            this.okButton = new System.Windows.Forms.Button();
+            this.defaultButton = new System.Windows.Forms.Button();
+            this.applyButton = new System.Windows.Forms.Button();
+            this.optionsTabControl = new System.Windows.Forms.TabControl();
+            this.playersTabPage = new System.Windows.Forms.TabPage();
+            this.playersNumericUpDown = new System.Windows.Forms.NumericUpDown();
+            this.Label1 = new System.Windows.Forms.Label();
+            this.Label2 = new System.Windows.Forms.Label();
+            this.Label6 = new System.Windows.Forms.Label();
+            this.Label5 = new System.Windows.Forms.Label();
+            this.Label4 = new System.Windows.Forms.Label();
+            this.Label3 = new System.Windows.Forms.Label();
+            this.player3TextBox = new System.Windows.Forms.TextBox();
+            this.player2TextBox = new System.Windows.Forms.TextBox();
+            this.player0TextBox = new System.Windows.Forms.TextBox();
+            this.player1TextBox = new System.Windows.Forms.TextBox();
+            this.soundsTabPage = new System.Windows.Forms.TabPage();
+            this.timedPanel = new System.Windows.Forms.Panel();
+            this.soundsOffRadioButton = new System.Windows.Forms.RadioButton();
+            this.soundsOnRadioButton = new System.Windows.Forms.RadioButton();
+            this.optionsTabControl.SuspendLayout();
+            this.playersTabPage.SuspendLayout();
+            this.playersNumericUpDown.BeginInit();
+            this.soundsTabPage.SuspendLayout();
+            this.timedPanel.SuspendLayout();
+            base.SuspendLayout();
+            this.cancelButton.BackColor = SystemColors.Control;
+            this.cancelButton.Cursor = Cursors.Default;
+            this.cancelButton.DialogResult = DialogResult.Cancel;
+            this.cancelButton.FlatStyle = FlatStyle.System;
+            this.cancelButton.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.cancelButton.ForeColor = SystemColors.ControlText;
+            this.cancelButton.Location = new Point(80, 0xc7);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.RightToLeft = RightToLeft.No;
+            this.cancelButton.Size = new Size(0x41, 0x19);
+            this.cancelButton.TabIndex = 20;
+            this.cancelButton.Text = "Cancel";
+            this.okButton.BackColor = SystemColors.Control;
+            this.okButton.Cursor = Cursors.Default;
+            this.okButton.FlatStyle = FlatStyle.System;
+            this.okButton.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.okButton.ForeColor = SystemColors.ControlText;
+            this.okButton.Location = new Point(8, 0xc7);
+            this.okButton.Name = "okButton";
+            this.okButton.RightToLeft = RightToLeft.No;
+            this.okButton.Size = new Size(0x41, 0x19);
+            this.okButton.TabIndex = 0x13;
+            this.okButton.Text = "OK";
+            this.okButton.Click += new EventHandler(this.okButton_Click);
+            this.defaultButton.BackColor = SystemColors.Control;
+            this.defaultButton.Cursor = Cursors.Default;
+            this.defaultButton.FlatStyle = FlatStyle.System;
+            this.defaultButton.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.defaultButton.ForeColor = SystemColors.ControlText;
+            this.defaultButton.Location = new Point(0xe0, 0xc7);
+            this.defaultButton.Name = "defaultButton";
+            this.defaultButton.RightToLeft = RightToLeft.No;
+            this.defaultButton.Size = new Size(0x41, 0x19);
+            this.defaultButton.TabIndex = 0x16;
+            this.defaultButton.Text = "&Default";
+            this.defaultButton.Click += new EventHandler(this.defaultButton_Click);
+            this.applyButton.BackColor = SystemColors.Control;
+            this.applyButton.Cursor = Cursors.Default;
+            this.applyButton.Enabled = false;
+            this.applyButton.FlatStyle = FlatStyle.System;
+            this.applyButton.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.applyButton.ForeColor = SystemColors.ControlText;
+            this.applyButton.Location = new Point(0x98, 0xc7);
+            this.applyButton.Name = "applyButton";
+            this.applyButton.RightToLeft = RightToLeft.No;
+            this.applyButton.Size = new Size(0x41, 0x19);
+            this.applyButton.TabIndex = 0x15;
+            this.applyButton.Text = "&Apply";
+            this.applyButton.Click += new EventHandler(this.applyButton_Click);
+            this.optionsTabControl.Controls.Add(this.playersTabPage);
+            this.optionsTabControl.Controls.Add(this.soundsTabPage);
+            this.optionsTabControl.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.optionsTabControl.ItemSize = new Size(0x2a, 0x12);
+            this.optionsTabControl.Location = new Point(8, 9);
+            this.optionsTabControl.Name = "optionsTabControl";
+            this.optionsTabControl.SelectedIndex = 0;
+            this.optionsTabControl.Size = new Size(280, 0xb9);
+            this.optionsTabControl.TabIndex = 0x17;
+            this.playersTabPage.Controls.Add(this.playersNumericUpDown);
+            this.playersTabPage.Controls.Add(this.Label1);
+            this.playersTabPage.Controls.Add(this.Label2);
+            this.playersTabPage.Controls.Add(this.Label6);
+            this.playersTabPage.Controls.Add(this.Label5);
+            this.playersTabPage.Controls.Add(this.Label4);
+            this.playersTabPage.Controls.Add(this.Label3);
+            this.playersTabPage.Controls.Add(this.player3TextBox);
+            this.playersTabPage.Controls.Add(this.player2TextBox);
+            this.playersTabPage.Controls.Add(this.player0TextBox);
+            this.playersTabPage.Controls.Add(this.player1TextBox);
+            this.playersTabPage.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.playersTabPage.Location = new Point(4, 0x16);
+            this.playersTabPage.Name = "playersTabPage";
+            this.playersTabPage.Size = new Size(0x110, 0x9f);
+            this.playersTabPage.TabIndex = 1;
+            this.playersTabPage.Text = "Players";
+            this.playersNumericUpDown.Location = new Point(0x70, 8);
+            this.playersNumericUpDown.Maximum = 4M;
+            decimal num = new decimal(new int[] { 1, 0, 0, 0 });
+            this.playersNumericUpDown.Minimum = num;
+            this.playersNumericUpDown.Name = "playersNumericUpDown";
+            this.playersNumericUpDown.Size = new Size(30, 20);
+            this.playersNumericUpDown.TabIndex = 0x19;
+            this.playersNumericUpDown.TextAlign = HorizontalAlignment.Center;
+            num = new decimal(new int[] { 1, 0, 0, 0 });
+            this.playersNumericUpDown.Value = num;
+            this.playersNumericUpDown.ValueChanged += new EventHandler(this.playersNumericUpDown_ValueChanged);
+            this.Label1.BackColor = SystemColors.Control;
+            this.Label1.Cursor = Cursors.Default;
+            this.Label1.FlatStyle = FlatStyle.System;
+            this.Label1.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.Label1.ForeColor = SystemColors.ControlText;
+            this.Label1.Location = new Point(8, 8);
+            this.Label1.Name = "Label1";
+            this.Label1.RightToLeft = RightToLeft.No;
+            this.Label1.Size = new Size(0x68, 0x11);
+            this.Label1.TabIndex = 19;
+            this.Label1.Text = "Number of Players:";
+            this.Label2.BackColor = SystemColors.Control;
+            this.Label2.Cursor = Cursors.Default;
+            this.Label2.FlatStyle = FlatStyle.System;
+            this.Label2.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.Label2.ForeColor = SystemColors.ControlText;
+            this.Label2.Location = new Point(0x20, 0x20);
+            this.Label2.Name = "Label2";
+            this.Label2.RightToLeft = RightToLeft.No;
+            this.Label2.Size = new Size(0x4d, 0x11);
+            this.Label2.TabIndex = 20;
+            this.Label2.Text = "Player Names:";
+            this.Label6.BackColor = SystemColors.Control;
+            this.Label6.Cursor = Cursors.Default;
+            this.Label6.FlatStyle = FlatStyle.System;
+            this.Label6.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.Label6.ForeColor = SystemColors.ControlText;
+            this.Label6.Location = new Point(0x10, 0x80);
+            this.Label6.Name = "Label6";
+            this.Label6.RightToLeft = RightToLeft.No;
+            this.Label6.Size = new Size(12, 20);
+            this.Label6.TabIndex = 21;
+            this.Label6.Text = "4.";
+            this.Label5.BackColor = SystemColors.Control;
+            this.Label5.Cursor = Cursors.Default;
+            this.Label5.FlatStyle = FlatStyle.System;
+            this.Label5.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.Label5.ForeColor = SystemColors.ControlText;
+            this.Label5.Location = new Point(0x10, 0x68);
+            this.Label5.Name = "Label5";
+            this.Label5.RightToLeft = RightToLeft.No;
+            this.Label5.Size = new Size(12, 20);
+            this.Label5.TabIndex = 22;
+            this.Label5.Text = "3.";
+            this.Label4.BackColor = SystemColors.Control;
+            this.Label4.Cursor = Cursors.Default;
+            this.Label4.FlatStyle = FlatStyle.System;
+            this.Label4.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.Label4.ForeColor = SystemColors.ControlText;
+            this.Label4.Location = new Point(0x10, 0x4f);
+            this.Label4.Name = "Label4";
+            this.Label4.RightToLeft = RightToLeft.No;
+            this.Label4.Size = new Size(12, 20);
+            this.Label4.TabIndex = 23;
+            this.Label4.Text = "2.";
+            this.Label3.BackColor = SystemColors.Control;
+            this.Label3.Cursor = Cursors.Default;
+            this.Label3.FlatStyle = FlatStyle.System;
+            this.Label3.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.Label3.ForeColor = SystemColors.ControlText;
+            this.Label3.Location = new Point(0x10, 0x3b);
+            this.Label3.Name = "Label3";
+            this.Label3.RightToLeft = RightToLeft.No;
+            this.Label3.Size = new Size(12, 0x11);
+            this.Label3.TabIndex = 24;
+            this.Label3.Text = "1.";
+            this.player3TextBox.AcceptsReturn = true;
+            this.player3TextBox.AutoSize = false;
+            this.player3TextBox.BackColor = SystemColors.Window;
+            this.player3TextBox.Cursor = Cursors.IBeam;
+            this.player3TextBox.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.player3TextBox.ForeColor = SystemColors.WindowText;
+            this.player3TextBox.Location = new Point(0x20, 0x80);
+            this.player3TextBox.MaxLength = 0x19;
+            this.player3TextBox.Name = "player3TextBox";
+            this.player3TextBox.RightToLeft = RightToLeft.No;
+            this.player3TextBox.Size = new Size(0xc1, 20);
+            this.player3TextBox.TabIndex = 8;
+            this.player3TextBox.Text = "";
+            this.player3TextBox.TextChanged += new EventHandler(this.TextBoxTextChangedHandler);
+            this.player2TextBox.AcceptsReturn = true;
+            this.player2TextBox.AutoSize = false;
+            this.player2TextBox.BackColor = SystemColors.Window;
+            this.player2TextBox.Cursor = Cursors.IBeam;
+            this.player2TextBox.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.player2TextBox.ForeColor = SystemColors.WindowText;
+            this.player2TextBox.Location = new Point(0x20, 0x68);
+            this.player2TextBox.MaxLength = 0x19;
+            this.player2TextBox.Name = "player2TextBox";
+            this.player2TextBox.RightToLeft = RightToLeft.No;
+            this.player2TextBox.Size = new Size(0xc1, 20);
+            this.player2TextBox.TabIndex = 7;
+            this.player2TextBox.Text = "";
+            this.player2TextBox.TextChanged += new EventHandler(this.TextBoxTextChangedHandler);
+            this.player0TextBox.AcceptsReturn = true;
+            this.player0TextBox.AutoSize = false;
+            this.player0TextBox.BackColor = SystemColors.Window;
+            this.player0TextBox.Cursor = Cursors.IBeam;
+            this.player0TextBox.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.player0TextBox.ForeColor = SystemColors.WindowText;
+            this.player0TextBox.Location = new Point(0x20, 0x38);
+            this.player0TextBox.MaxLength = 0x19;
+            this.player0TextBox.Name = "player0TextBox";
+            this.player0TextBox.RightToLeft = RightToLeft.No;
+            this.player0TextBox.Size = new Size(0xc1, 20);
+            this.player0TextBox.TabIndex = 5;
+            this.player0TextBox.Text = "";
+            this.player0TextBox.TextChanged += new EventHandler(this.TextBoxTextChangedHandler);
+            this.player1TextBox.AcceptsReturn = true;
+            this.player1TextBox.AutoSize = false;
+            this.player1TextBox.BackColor = SystemColors.Window;
+            this.player1TextBox.Cursor = Cursors.IBeam;
+            this.player1TextBox.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.player1TextBox.ForeColor = SystemColors.WindowText;
+            this.player1TextBox.Location = new Point(0x20, 80);
+            this.player1TextBox.MaxLength = 0x19;
+            this.player1TextBox.Name = "player1TextBox";
+            this.player1TextBox.RightToLeft = RightToLeft.No;
+            this.player1TextBox.Size = new Size(0xc1, 0x13);
+            this.player1TextBox.TabIndex = 6;
+            this.player1TextBox.Text = "";
+            this.player1TextBox.TextChanged += new EventHandler(this.TextBoxTextChangedHandler);
+            this.soundsTabPage.Controls.Add(this.timedPanel);
+            this.soundsTabPage.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.soundsTabPage.Location = new Point(4, 0x16);
+            this.soundsTabPage.Name = "soundsTabPage";
+            this.soundsTabPage.Size = new Size(0x110, 0x9f);
+            this.soundsTabPage.TabIndex = 3;
+            this.soundsTabPage.Text = "Sounds";
+            this.soundsTabPage.Visible = false;
+            this.timedPanel.BackColor = SystemColors.Control;
+            this.timedPanel.Controls.Add(this.soundsOffRadioButton);
+            this.timedPanel.Controls.Add(this.soundsOnRadioButton);
+            this.timedPanel.Cursor = Cursors.Default;
+            this.timedPanel.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.timedPanel.ForeColor = SystemColors.ControlText;
+            this.timedPanel.Location = new Point(5, 0);
+            this.timedPanel.Name = "timedPanel";
+            this.timedPanel.RightToLeft = RightToLeft.No;
+            this.timedPanel.Size = new Size(0x33, 0x38);
+            this.timedPanel.TabIndex = 0x1b;
+            this.soundsOffRadioButton.BackColor = SystemColors.Control;
+            this.soundsOffRadioButton.Cursor = Cursors.Default;
+            this.soundsOffRadioButton.FlatStyle = FlatStyle.System;
+            this.soundsOffRadioButton.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.soundsOffRadioButton.ForeColor = SystemColors.ControlText;
+            this.soundsOffRadioButton.Location = new Point(5, 30);
+            this.soundsOffRadioButton.Name = "soundsOffRadioButton";
+            this.soundsOffRadioButton.RightToLeft = RightToLeft.No;
+            this.soundsOffRadioButton.Size = new Size(0x2b, 0x15);
+            this.soundsOffRadioButton.TabIndex = 13;
+            this.soundsOffRadioButton.TabStop = true;
+            this.soundsOffRadioButton.Text = "Off";
+            this.soundsOffRadioButton.CheckedChanged += new EventHandler(this.RadioButtonCheckedChangedHandler);
+            this.soundsOnRadioButton.BackColor = SystemColors.Control;
+            this.soundsOnRadioButton.Cursor = Cursors.Default;
+            this.soundsOnRadioButton.FlatStyle = FlatStyle.System;
+            this.soundsOnRadioButton.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.soundsOnRadioButton.ForeColor = SystemColors.ControlText;
+            this.soundsOnRadioButton.Location = new Point(5, 10);
+            this.soundsOnRadioButton.Name = "soundsOnRadioButton";
+            this.soundsOnRadioButton.RightToLeft = RightToLeft.No;
+            this.soundsOnRadioButton.Size = new Size(0x2b, 0x15);
+            this.soundsOnRadioButton.TabIndex = 12;
+            this.soundsOnRadioButton.TabStop = true;
+            this.soundsOnRadioButton.Text = "On";
+            this.soundsOnRadioButton.CheckedChanged += new EventHandler(this.RadioButtonCheckedChangedHandler);
+            base.AcceptButton = this.okButton;
+            base.AutoScaleBaseSize = new Size(5, 13);
+            base.CancelButton = this.cancelButton;
+            base.ClientSize = new Size(0x128, 0xe9);
+            base.Controls.Add(this.okButton);
+            base.Controls.Add(this.defaultButton);
+            base.Controls.Add(this.applyButton);
+            base.Controls.Add(this.optionsTabControl);
+            base.Controls.Add(this.cancelButton);
+            base.FormBorderStyle = FormBorderStyle.FixedDialog;
+            base.MaximizeBox = false;
+            base.MinimizeBox = false;
+            base.Name = "OptionsForm";
+            base.ShowInTaskbar = false;
+            base.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Options";
+            base.Load += new EventHandler(this.OptionsForm_Load);
+            this.optionsTabControl.ResumeLayout(false);
+            this.playersTabPage.ResumeLayout(false);
+            this.playersNumericUpDown.EndInit();
+            this.soundsTabPage.ResumeLayout(false);
+            this.timedPanel.ResumeLayout(false);
+            base.ResumeLayout(false);
+        }
+
+        private void InitPlayers()
+        {
+            this.playersNumericUpDown.Value = MainForm.AppSettings.playerCount;
+            this.player0TextBox.Enabled = this.playersNumericUpDown.Value >= 1M;
+            this.player1TextBox.Enabled = this.playersNumericUpDown.Value >= 2M;
+            this.player2TextBox.Enabled = this.playersNumericUpDown.Value >= 3M;
+            this.player3TextBox.Enabled = this.playersNumericUpDown.Value >= 4M;
+            this.player0TextBox.Text = MainForm.PlayerArray[0].name;
+            this.player1TextBox.Text = MainForm.PlayerArray[1].name;
+            this.player2TextBox.Text = MainForm.PlayerArray[2].name;
+            this.player3TextBox.Text = MainForm.PlayerArray[3].name;
+        }
+
+        private void InitSounds()
+        {
+            this.soundsOnRadioButton.Checked = MainForm.AppSettings.playSounds;
+            this.soundsOffRadioButton.Checked = !MainForm.AppSettings.playSounds;
+        }
+
+        private void okButton_Click(object sender, EventArgs e)
+        {
+            if (this.applyButton.Enabled)
+            {
+                this.applyButton.PerformClick();
+            }
+            base.Close();
+        }
+
+        private void OptionsForm_Load(object sender, EventArgs e)
+        {
+            this.InitPlayers();
+            this.InitSounds();
+            this.applyButton.Enabled = false;
+        }
+
+        private void playersNumericUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            this.player0TextBox.Enabled = this.playersNumericUpDown.Value >= 1M;
+            this.player1TextBox.Enabled = this.playersNumericUpDown.Value >= 2M;
+            this.player2TextBox.Enabled = this.playersNumericUpDown.Value >= 3M;
+            this.player3TextBox.Enabled = this.playersNumericUpDown.Value >= 4M;
+            this.applyButton.Enabled = true;
+        }
+
+        private void RadioButtonCheckedChangedHandler(object sender, EventArgs e)
+        {
+            this.applyButton.Enabled = true;
+        }
+
+        private void TextBoxTextChangedHandler(object sender, EventArgs e)
+        {
+            this.applyButton.Enabled = true;
+        }
+
+        public TabControl OptionsTabControl
+        {
+            get
+            {
+                return this.optionsTabControl;
+            }
+        }
+
+        public TabPage PlayersTabPage
+        {
+            get
+            {
+                return this.playersTabPage;
+            }
+        }
+
+        public TabPage SoundsTabPage
+        {
+            get
+            {
+                return this.soundsTabPage;
+            }
+        }
+    }
+}
