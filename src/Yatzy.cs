@@ -1258,6 +1258,104 @@ namespace Yatzy
 			}
 		}
 		
+		private void CalcScore(TextBox scoreTextBox)
+		{
+			int[] faceCount = new int[7];
+			int diceTotal = 0;
+			int mostOfAKind = 0;
+			int straight = 0;
+			int longestStraight = 0;
+			int score = 0;
+
+			// count the faces of the dice
+			foreach (CheckBox dieCheckBox in new CheckBox[] {die1CheckBox, die2CheckBox, die3CheckBox, die4CheckBox, die5CheckBox})
+			{
+				int face = int.Parse(dieCheckBox.Tag.ToString());
+
+				faceCount[face]++;
+				diceTotal += face;
+			}
+
+			for (int face = 1; face <= 6; face++)
+			{
+				mostOfAKind = Math.Max(mostOfAKind, faceCount[face]);
+				straight = (faceCount[face] > 0) ? straight + 1 : 0;
+				longestStraight = Math.Max(longestStraight, straight);
+			}
+
+			// score the category
+			switch (scoreTextBox.Name)
+			{
+				case "onesTextBox":
+					score = PlayerArray[playerArrayIndex].onesScore = faceCount[1] * 1;
+					break;
+				case "twosTextBox":
+					score = PlayerArray[playerArrayIndex].twosScore = faceCount[2] * 2;
+					break;
+				case "threesTextBox":
+					score = PlayerArray[playerArrayIndex].threesScore = faceCount[3] * 3;
+					break;
+				case "foursTextBox":
+					score = PlayerArray[playerArrayIndex].foursScore = faceCount[4] * 4;
+					break;
+				case "fivesTextBox":
+					score = PlayerArray[playerArrayIndex].fivesScore = faceCount[5] * 5;
+					break;
+				case "sixesTextBox":
+					score = PlayerArray[playerArrayIndex].sixesScore = faceCount[6] * 6;
+					break;
+				case "threeOfAKindTextBox":
+					score = PlayerArray[playerArrayIndex].threeOfAKindScore = (mostOfAKind >= 3) ? diceTotal : 0;
+					break;
+				case "fourOfAKindTextBox":
+					score = PlayerArray[playerArrayIndex].fourOfAKindScore = (mostOfAKind >= 4) ? diceTotal : 0;
+					break;
+				case "fullHouseTextBox":
+					score = PlayerArray[playerArrayIndex].fullHouseScore = (mostOfAKind == 3 && Array.IndexOf(faceCount, 2) != -1) ? 25 : 0;
+					break;
+				case "smallStraightTextBox":
+					score = PlayerArray[playerArrayIndex].smallStraightScore = (longestStraight >= 4) ? 30 : 0;
+					break;
+				case "largeStraightTextBox":
+					score = PlayerArray[playerArrayIndex].largeStraightScore = (longestStraight == 5) ? 40 : 0;
+					break;
+				case "yatzyTextBox":
+					score = PlayerArray[playerArrayIndex].yatzyScore = (mostOfAKind == 5) ? 50 : 0;
+					break;
+				case "chanceTextBox":
+					score = PlayerArray[playerArrayIndex].chanceScore = diceTotal;
+					break;
+				default:
+					return;
+			}
+
+			ShowScore(scoreTextBox, score);
+			undoScoreTextBox = scoreTextBox;
+			undoScore = score;
+			totalPlays++;
+
+			if (isYatzy)
+			{
+				PlayerArray[playerArrayIndex].yatzyNum++;
+			}
+
+			this.CalcTotals();
+
+			if (totalPlays == AppSettings.playerCount * 13)
+			{
+				SetGameState("Game Over");
+
+				if (HighScoreAchieved())
+				{
+					gameScoresMenuItem.PerformClick();
+				}
+			}
+			else
+			{
+				SetGameState("Continue");
+			}
+		}
+		
 		private void CalcTotals()
 		{
 			int total = 0;

@@ -1,0 +1,68 @@
+namespace Yatzy
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class YatzyForm : Form
+    {
+        private Container components = null;
+        private System.Windows.Forms.Button okButton;
+        private System.Windows.Forms.Label yatzyLabel;
+
+        public YatzyForm()
+        {
+            this.InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.okButton = new System.Windows.Forms.Button();
+            this.yatzyLabel = new System.Windows.Forms.Label();
+            base.SuspendLayout();
+            this.okButton.BackColor = SystemColors.Control;
+            this.okButton.Cursor = Cursors.Default;
+            this.okButton.DialogResult = DialogResult.OK;
+            this.okButton.FlatStyle = FlatStyle.System;
+            this.okButton.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.okButton.ForeColor = SystemColors.ControlText;
+            this.okButton.Location = new Point(0x3f, 0x40);
+            this.okButton.Name = "okButton";
+            this.okButton.RightToLeft = RightToLeft.No;
+            this.okButton.Size = new Size(0x41, 0x19);
+            this.okButton.TabIndex = 0;
+            this.okButton.Text = "OK";
+            this.yatzyLabel.Font = new Font("Arial", 20f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.yatzyLabel.Location = new Point(8, 8);
+            this.yatzyLabel.Name = "yatzyLabel";
+            this.yatzyLabel.Size = new Size(0xb7, 0x30);
+            this.yatzyLabel.TabIndex = 1;
+            this.yatzyLabel.Text = "Yatzy!";
+            this.yatzyLabel.TextAlign = ContentAlignment.MiddleCenter;
+            base.AcceptButton = this.okButton;
+            base.AutoScaleBaseSize = new Size(5, 13);
+            base.CancelButton = this.okButton;
+            base.ClientSize = new Size(0xc7, 0x63);
+            base.Controls.Add(this.yatzyLabel);
+            base.Controls.Add(this.okButton);
+            base.FormBorderStyle = FormBorderStyle.FixedDialog;
+            base.MaximizeBox = false;
+            base.MinimizeBox = false;
+            base.Name = "YatzyForm";
+            base.ShowInTaskbar = false;
+            base.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Yatzy";
+            base.ResumeLayout(false);
+        }
+    }
+}
