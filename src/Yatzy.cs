@@ -2298,6 +2298,10 @@ namespace Yatzy
 		
 		private void UndoScore()
 		{
+			playerArrayIndex = undoPlayerArrayIndex;
+			this.ShowScores();
+			this.LoadPlayers();
+
 			switch (undoScoreTextBox.Name)
 			{
 				case "onesTextBox":
