@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Resources;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -176,7 +178,13 @@ namespace Yatzy.Tests
             Assert.False(Get<ToolBarButton>("soundsToolBarButton").Pushed);
             Menu("optionsSoundsMenuItem");
             Assert.True(Get<ToolBarButton>("soundsToolBarButton").Pushed);
-            Sound.PlaySound("Yatzy.Sound", "Roll.wav", Game.Handle);
+            foreach (string sound in new[] { "Roll.wav", "Hold.wav", "Unhold.wav" })
+            {
+                byte[] header = new byte[12];
+                new ResourceManager("Yatzy.Sound", typeof(MainForm).Assembly).GetStream(sound).Read(header, 0, 12);
+                Assert.Equal("RIFF WAVE", Encoding.ASCII.GetString(header, 0, 4) + " " + Encoding.ASCII.GetString(header, 8, 4));
+                Sound.PlaySound("Yatzy.Sound", sound, Game.Handle);
+            }
         }
 
         [Fact]
