@@ -31,9 +31,11 @@ namespace Yatzy.Tests
         protected Action<Form> OnDialog = dialog => { };
         private Timer dialogTimer = new Timer();
 
+        private string settingsFolder = Path.Combine(Path.GetTempPath(), "yatzy-test-" + Guid.NewGuid());
+
         protected GameTest()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "yatzy-test-" + Guid.NewGuid()));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", settingsFolder);
             Game = Start();
             dialogTimer.Interval = 100;
             dialogTimer.Tick += (sender, e) =>
@@ -59,6 +61,7 @@ namespace Yatzy.Tests
         {
             dialogTimer.Dispose();
             Game.Dispose();
+            Directory.Delete(settingsFolder, true);
         }
 
         protected static T Get<T>(object owner, string name)
