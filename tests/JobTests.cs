@@ -205,8 +205,8 @@ namespace Yatzy.Tests
         public void HelpFileHoldsBothPagesAndTheLicenseKeyword()
         {
             string contents = Extract("extracttoc");
-            Assert.Contains("value=\"HowToPlay.htm\"", contents);
-            Assert.Contains("value=\"License.htm\"", contents);
+            Assert.Contains("value=\"HowToPlay.html\"", contents);
+            Assert.Contains("value=\"License.html\"", contents);
             Assert.Contains("value=\"License\"", Extract("extractindex"));
         }
 
