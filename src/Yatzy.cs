@@ -1398,7 +1398,7 @@ namespace Yatzy
 			// calcuate bonus
 			total = 0;
 
-			if (PlayerArray[playerArrayIndex].totalScore > 63)
+			if (PlayerArray[playerArrayIndex].totalScore >= 63)
 			{
 				total = 35;
 			}
@@ -2009,8 +2009,11 @@ namespace Yatzy
 		
 		private void SetGameState(string newState)
 		{
-			undoGameState = gameState;
-			undoPlayerArrayIndex = playerArrayIndex;
+			if (newState == "Continue")
+			{
+				undoGameState = gameState;
+				undoPlayerArrayIndex = playerArrayIndex;
+			}
 
 			switch (newState)
 			{
