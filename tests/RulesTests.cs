@@ -46,7 +46,7 @@ namespace Yatzy.Tests
         }
 
         [Fact]
-        public void UpperBonusOnlyForATotalOver63()
+        public void UpperBonusForATotalOf63OrMore()
         {
             Play("onesTextBox", 1, 1, 1, 2, 3);
             Play("twosTextBox", 2, 2, 2, 1, 3);
@@ -55,13 +55,13 @@ namespace Yatzy.Tests
             Play("fivesTextBox", 5, 5, 5, 1, 2);
             Play("sixesTextBox", 6, 6, 6, 1, 2);
             Assert.Equal("63", Get<TextBox>("totalTextBox").Text);
-            Assert.Equal("0", Get<TextBox>("bonusTextBox").Text);
-            Menu("editUndoMenuItem");
-            Roll(6, 6, 6, 6, 1);
-            Score("sixesTextBox");
-            Assert.Equal("69", Get<TextBox>("totalTextBox").Text);
             Assert.Equal("35", Get<TextBox>("bonusTextBox").Text);
-            Assert.Equal("104", Get<TextBox>("section1TextBox").Text);
+            Assert.Equal("98", Get<TextBox>("section1TextBox").Text);
+            Menu("editUndoMenuItem");
+            Roll(6, 6, 1, 1, 1);
+            Score("sixesTextBox");
+            Assert.Equal("57", Get<TextBox>("totalTextBox").Text);
+            Assert.Equal("0", Get<TextBox>("bonusTextBox").Text);
         }
 
         [Fact]
