@@ -109,6 +109,9 @@ namespace Yatzy.Tests
             Assert.Equal(0, Get<int>("playerArrayIndex"));
             Assert.Equal(-1, MainForm.PlayerArray[0].fivesScore);
             Assert.Equal("0", Get<ListView>("playersListView").Items[0].SubItems[1].Text);
+            Assert.False(Get<MenuItem>("editUndoMenuItem").Enabled);
+            Score("fivesTextBox");
+            Assert.Equal("15", Get<TextBox>("fivesTextBox").Text);
         }
 
         [Fact]
@@ -167,6 +170,14 @@ namespace Yatzy.Tests
             Menu("optionsPlayersMenuItem");
             Assert.Equal(" Player 1 0 Bob 0", applied);
             Assert.Equal(" Player 1 0", Text(Get<ListView>("playersListView")));
+            OnDialog = dialog =>
+            {
+                Get<NumericUpDown>(dialog, "playersNumericUpDown").Value = 2;
+                Get<TabControl>(dialog, "optionsTabControl").SelectedIndex = 1;
+                Get<Button>(dialog, "okButton").PerformClick();
+            };
+            Menu("optionsPlayersMenuItem");
+            Assert.Equal(" Player 1 0 Player 2 0", Text(Get<ListView>("playersListView")));
         }
 
         [Fact]
