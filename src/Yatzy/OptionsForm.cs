@@ -31,6 +31,8 @@ namespace Yatzy
         private System.Windows.Forms.RadioButton soundsOffRadioButton;
         private System.Windows.Forms.RadioButton soundsOnRadioButton;
         private ArrayList excludedArrayList = new ArrayList();
+        private bool playersChanged;
+        private bool soundsChanged;
 
         public OptionsForm()
         {
@@ -39,15 +41,13 @@ namespace Yatzy
 
         private void applyButton_Click(object sender, EventArgs e)
         {
-            switch (this.optionsTabControl.SelectedTab.Name)
+            if (this.playersChanged)
             {
-                case "playersTabPage":
-                    this.ChangePlayers();
-                    break;
-
-                case "soundsTabPage":
-                    this.ChangeSounds();
-                    break;
+                this.ChangePlayers();
+            }
+            if (this.soundsChanged)
+            {
+                this.ChangeSounds();
             }
             this.applyButton.Enabled = false;
         }
@@ -60,11 +60,13 @@ namespace Yatzy
             MainForm.PlayerArray[2].name = this.player2TextBox.Text;
             MainForm.PlayerArray[3].name = this.player3TextBox.Text;
             ((MainForm) base.Owner).StartNewGame();
+            this.playersChanged = false;
         }
 
         private void ChangeSounds()
         {
             ((MainForm) base.Owner).SetSounds(this.soundsOnRadioButton.Checked);
+            this.soundsChanged = false;
         }
 
         private void defaultButton_Click(object sender, EventArgs e)
@@ -85,7 +87,7 @@ namespace Yatzy
                     this.ChangeSounds();
                     break;
             }
-            this.applyButton.Enabled = false;
+            this.applyButton.Enabled = this.playersChanged || this.soundsChanged;
         }
 
 
@@ -437,6 +439,8 @@ namespace Yatzy
         {
             this.InitPlayers();
             this.InitSounds();
+            this.playersChanged = false;
+            this.soundsChanged = false;
             this.applyButton.Enabled = false;
         }
 
@@ -446,16 +450,19 @@ namespace Yatzy
             this.player1TextBox.Enabled = this.playersNumericUpDown.Value >= 2M;
             this.player2TextBox.Enabled = this.playersNumericUpDown.Value >= 3M;
             this.player3TextBox.Enabled = this.playersNumericUpDown.Value >= 4M;
+            this.playersChanged = true;
             this.applyButton.Enabled = true;
         }
 
         private void RadioButtonCheckedChangedHandler(object sender, EventArgs e)
         {
+            this.soundsChanged = true;
             this.applyButton.Enabled = true;
         }
 
         private void TextBoxTextChangedHandler(object sender, EventArgs e)
         {
+            this.playersChanged = true;
             this.applyButton.Enabled = true;
         }
 
