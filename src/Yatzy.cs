@@ -146,6 +146,7 @@ namespace Yatzy
         private DataView scoresDataView;
 		private int totalPlays;
 		private string undoGameState;
+		private bool undoIsYatzy;
 		private int undoPlayerArrayIndex;
 		private int undoScore;
 		private System.Windows.Forms.TextBox undoScoreTextBox;
@@ -2013,6 +2014,7 @@ namespace Yatzy
 			{
 				undoGameState = gameState;
 				undoPlayerArrayIndex = playerArrayIndex;
+				undoIsYatzy = isYatzy;
 			}
 
 			switch (newState)
@@ -2302,6 +2304,7 @@ namespace Yatzy
 		private void UndoScore()
 		{
 			playerArrayIndex = undoPlayerArrayIndex;
+			isYatzy = undoIsYatzy;
 			this.ShowScores();
 			this.LoadPlayers();
 

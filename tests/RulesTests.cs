@@ -75,6 +75,10 @@ namespace Yatzy.Tests
             Menu("editUndoMenuItem");
             Assert.Equal("0", Get<TextBox>("bonusTextBox").Text);
             Assert.Equal(1, MainForm.PlayerArray[0].yatzyNum);
+            Play("chanceTextBox", 2, 2, 2, 2, 2);
+            Get<Button>("rollButton").PerformClick();
+            Menu("editUndoMenuItem");
+            Assert.Equal(1, MainForm.PlayerArray[0].yatzyNum);
         }
 
         [Fact]
