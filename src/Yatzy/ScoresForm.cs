@@ -43,10 +43,10 @@ namespace Yatzy
             this.okButton.FlatStyle = FlatStyle.System;
             this.okButton.Font = new Font("Arial", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.okButton.ForeColor = SystemColors.ControlText;
-            this.okButton.Location = new Point(0x74, 0xc7);
+            this.okButton.Location = new Point(116, 199);
             this.okButton.Name = "okButton";
             this.okButton.RightToLeft = RightToLeft.No;
-            this.okButton.Size = new Size(0x41, 0x19);
+            this.okButton.Size = new Size(65, 25);
             this.okButton.TabIndex = 0;
             this.okButton.Text = "OK";
             this.scoresListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.nameColumnHeader, this.dateColumnHeader, this.scoreColumnHeader });
@@ -55,7 +55,7 @@ namespace Yatzy
             this.scoresListView.Location = new Point(8, 9);
             this.scoresListView.MultiSelect = false;
             this.scoresListView.Name = "scoresListView";
-            this.scoresListView.Size = new Size(280, 0xb9);
+            this.scoresListView.Size = new Size(280, 185);
             this.scoresListView.TabIndex = 1;
             this.scoresListView.View = View.Details;
             this.nameColumnHeader.Text = "Name";
@@ -68,7 +68,7 @@ namespace Yatzy
             base.AcceptButton = this.okButton;
             base.AutoScaleBaseSize = new Size(5, 13);
             base.CancelButton = this.okButton;
-            base.ClientSize = new Size(0x128, 0xe9);
+            base.ClientSize = new Size(296, 233);
             base.Controls.Add(this.scoresListView);
             base.Controls.Add(this.okButton);
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
