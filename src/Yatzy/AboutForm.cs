@@ -32,7 +32,7 @@ namespace Yatzy
             this.okButton = new System.Windows.Forms.Button();
             this.nameLabel = new System.Windows.Forms.Label();
             this.versionLabel = new System.Windows.Forms.Label();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.okButton.BackColor = SystemColors.Control;
             this.okButton.Cursor = Cursors.Default;
             this.okButton.DialogResult = DialogResult.OK;
@@ -57,22 +57,22 @@ namespace Yatzy
             this.versionLabel.Size = new Size(247, 17);
             this.versionLabel.TabIndex = 2;
             this.versionLabel.TextAlign = ContentAlignment.MiddleCenter;
-            base.AcceptButton = this.okButton;
-            base.AutoScaleBaseSize = new Size(5, 13);
-            base.CancelButton = this.okButton;
-            base.ClientSize = new Size(263, 107);
-            base.Controls.Add(this.nameLabel);
-            base.Controls.Add(this.versionLabel);
-            base.Controls.Add(this.okButton);
-            base.FormBorderStyle = FormBorderStyle.FixedDialog;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "AboutForm";
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AcceptButton = this.okButton;
+            this.AutoScaleBaseSize = new Size(5, 13);
+            this.CancelButton = this.okButton;
+            this.ClientSize = new Size(263, 107);
+            this.Controls.Add(this.nameLabel);
+            this.Controls.Add(this.versionLabel);
+            this.Controls.Add(this.okButton);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "AboutForm";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "About Yatzy";
-            base.Load += new EventHandler(this.AboutForm_Load);
-            base.ResumeLayout(false);
+            this.Load += new EventHandler(this.AboutForm_Load);
+            this.ResumeLayout(false);
         }
 
         private void AboutForm_Load(object sender, EventArgs e)

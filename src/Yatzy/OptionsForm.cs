@@ -59,13 +59,13 @@ namespace Yatzy
             MainForm.PlayerArray[1].name = this.player1TextBox.Text;
             MainForm.PlayerArray[2].name = this.player2TextBox.Text;
             MainForm.PlayerArray[3].name = this.player3TextBox.Text;
-            ((MainForm) base.Owner).StartNewGame();
+            ((MainForm) this.Owner).StartNewGame();
             this.playersChanged = false;
         }
 
         private void ChangeSounds()
         {
-            ((MainForm) base.Owner).SetSounds(this.soundsOnRadioButton.Checked);
+            ((MainForm) this.Owner).SetSounds(this.soundsOnRadioButton.Checked);
             this.soundsChanged = false;
         }
 
@@ -128,7 +128,7 @@ namespace Yatzy
             this.playersNumericUpDown.BeginInit();
             this.soundsTabPage.SuspendLayout();
             this.soundsPanel.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.cancelButton.BackColor = SystemColors.Control;
             this.cancelButton.Cursor = Cursors.Default;
             this.cancelButton.DialogResult = DialogResult.Cancel;
@@ -380,29 +380,29 @@ namespace Yatzy
             this.soundsOnRadioButton.TabStop = true;
             this.soundsOnRadioButton.Text = "On";
             this.soundsOnRadioButton.CheckedChanged += new EventHandler(this.RadioButtonCheckedChangedHandler);
-            base.AcceptButton = this.okButton;
-            base.AutoScaleBaseSize = new Size(5, 13);
-            base.CancelButton = this.cancelButton;
-            base.ClientSize = new Size(296, 233);
-            base.Controls.Add(this.okButton);
-            base.Controls.Add(this.defaultButton);
-            base.Controls.Add(this.applyButton);
-            base.Controls.Add(this.optionsTabControl);
-            base.Controls.Add(this.cancelButton);
-            base.FormBorderStyle = FormBorderStyle.FixedDialog;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "OptionsForm";
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AcceptButton = this.okButton;
+            this.AutoScaleBaseSize = new Size(5, 13);
+            this.CancelButton = this.cancelButton;
+            this.ClientSize = new Size(296, 233);
+            this.Controls.Add(this.okButton);
+            this.Controls.Add(this.defaultButton);
+            this.Controls.Add(this.applyButton);
+            this.Controls.Add(this.optionsTabControl);
+            this.Controls.Add(this.cancelButton);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "OptionsForm";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Options";
-            base.Load += new EventHandler(this.OptionsForm_Load);
+            this.Load += new EventHandler(this.OptionsForm_Load);
             this.optionsTabControl.ResumeLayout(false);
             this.playersTabPage.ResumeLayout(false);
             this.playersNumericUpDown.EndInit();
             this.soundsTabPage.ResumeLayout(false);
             this.soundsPanel.ResumeLayout(false);
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         private void InitPlayers()
@@ -430,7 +430,7 @@ namespace Yatzy
             {
                 this.applyButton.PerformClick();
             }
-            base.Close();
+            this.Close();
         }
 
         private void OptionsForm_Load(object sender, EventArgs e)

@@ -36,7 +36,7 @@ namespace Yatzy
             this.nameColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.dateColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.scoreColumnHeader = new System.Windows.Forms.ColumnHeader();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.okButton.BackColor = SystemColors.Control;
             this.okButton.Cursor = Cursors.Default;
             this.okButton.DialogResult = DialogResult.OK;
@@ -65,26 +65,26 @@ namespace Yatzy
             this.scoreColumnHeader.Text = "Score";
             this.scoreColumnHeader.TextAlign = HorizontalAlignment.Right;
             this.scoreColumnHeader.Width = 60;
-            base.AcceptButton = this.okButton;
-            base.AutoScaleBaseSize = new Size(5, 13);
-            base.CancelButton = this.okButton;
-            base.ClientSize = new Size(296, 233);
-            base.Controls.Add(this.scoresListView);
-            base.Controls.Add(this.okButton);
-            base.FormBorderStyle = FormBorderStyle.FixedDialog;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "ScoresForm";
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AcceptButton = this.okButton;
+            this.AutoScaleBaseSize = new Size(5, 13);
+            this.CancelButton = this.okButton;
+            this.ClientSize = new Size(296, 233);
+            this.Controls.Add(this.scoresListView);
+            this.Controls.Add(this.okButton);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ScoresForm";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "High Scores";
-            base.Load += new EventHandler(this.ScoresForm_Load);
-            base.ResumeLayout(false);
+            this.Load += new EventHandler(this.ScoresForm_Load);
+            this.ResumeLayout(false);
         }
 
         private void ScoresForm_Load(object sender, EventArgs e)
         {
-            DataView scoresDataView = ((MainForm) base.Owner).ScoresDataView;
+            DataView scoresDataView = ((MainForm) this.Owner).ScoresDataView;
 
             for (int score = 0; score < scoresDataView.Count; score++)
             {

@@ -29,7 +29,7 @@ namespace Yatzy
         {
             this.okButton = new System.Windows.Forms.Button();
             this.yatzyLabel = new System.Windows.Forms.Label();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.okButton.BackColor = SystemColors.Control;
             this.okButton.Cursor = Cursors.Default;
             this.okButton.DialogResult = DialogResult.OK;
@@ -49,20 +49,20 @@ namespace Yatzy
             this.yatzyLabel.TabIndex = 1;
             this.yatzyLabel.Text = "Yatzy!";
             this.yatzyLabel.TextAlign = ContentAlignment.MiddleCenter;
-            base.AcceptButton = this.okButton;
-            base.AutoScaleBaseSize = new Size(5, 13);
-            base.CancelButton = this.okButton;
-            base.ClientSize = new Size(199, 99);
-            base.Controls.Add(this.yatzyLabel);
-            base.Controls.Add(this.okButton);
-            base.FormBorderStyle = FormBorderStyle.FixedDialog;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "YatzyForm";
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AcceptButton = this.okButton;
+            this.AutoScaleBaseSize = new Size(5, 13);
+            this.CancelButton = this.okButton;
+            this.ClientSize = new Size(199, 99);
+            this.Controls.Add(this.yatzyLabel);
+            this.Controls.Add(this.okButton);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "YatzyForm";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Yatzy";
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }
