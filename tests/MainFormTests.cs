@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Yatzy.Tests
 {
-    public class JobTests : GameTest
+    public class MainFormTests : GameTest
     {
         [Fact]
         public void StartShowsTheGameReadyToRoll()
